@@ -77,6 +77,7 @@ namespace IXVOTRA
             this.gridmpc.Name = "gridmpc";
             this.gridmpc.Size = new System.Drawing.Size(825, 428);
             this.gridmpc.TabIndex = 0;
+            this.gridmpc.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.gridmpc_CellContentClick);
             this.gridmpc.CellContentDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.gridmpc_CellContentDoubleClick);
             this.gridmpc.SelectionChanged += new System.EventHandler(this.gridmpc_SelectionChanged);
             // 

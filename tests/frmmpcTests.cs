@@ -150,5 +150,103 @@ namespace IXVOTRA.Tests
 
             Assert.Contains("tbl_anggota", Message(Show));
         }
+
+        [Fact]
+        public void SelectingARowShowsTheMember()
+        {
+            Open(Budi, Sari);
+
+            Grid.CurrentCell = Grid.Rows[1].Cells[2];
+            Assert.Equal("1002|Budi|TI-1|Informatika|0811|budi@mail.id", Fields());
+
+            Find("txtnama").Text = "typed";
+            Raise("OnCellContentClick", 1);
+            Assert.Equal("1002|Budi|TI-1|Informatika|0811|budi@mail.id", Fields());
+        }
+
+        [Fact]
+        public void AddingMembersNumbersThemFromTheGridRowCount()
+        {
+            Open();
+
+            Click("cmdcreate");
+            Assert.Equal("Create|False|OK|True|Cancel|True", Captions());
+            Type("1001", "Sari", "TI-2", "Sistem", "0812", "");
+            Click("cmdedit");
+            Assert.Equal("Create|True|Edit|True|Exit|False", Captions());
+
+            Click("cmdcreate");
+            Type("1002", "Budi", "TI-1", "Informatika", "0811", "budi@mail.id");
+            Click("cmdedit");
+
+            Assert.Equal(new[] { string.Join("|", Sari), string.Join("|", Budi) }, Rows());
+            Assert.Equal(3, Grid.RowCount);
+        }
+
+        [Fact]
+        public void AddingRefusesADuplicateNimAndAMissingRequiredField()
+        {
+            Open(Sari);
+            Click("cmdcreate");
+
+            Type("1001", "Budi", "TI-1", "Informatika", "0811", "");
+            Assert.Equal("NIM sudah ada..!!!!", Message(() => Click("cmdedit")));
+
+            Type("1002", "Budi", "TI-1", "Informatika", "", "budi@mail.id");
+            Assert.Equal("Data Belum Lengkap", Message(() => Click("cmdedit")));
+
+            Assert.Equal(new[] { string.Join("|", Sari) }, Rows());
+            Assert.Equal("Create|False|OK|True|Cancel|True", Captions());
+        }
+
+        [Fact]
+        public void EditingUpdatesTheSelectedMember()
+        {
+            Open(Sari, Budi);
+            Grid.CurrentCell = Grid.Rows[1].Cells[0];
+
+            Click("cmdedit");
+            Assert.Equal("OK|True|Edit|False|Cancel|True", Captions());
+            Find("txtnama").Text = "Budi Santoso";
+            Click("cmdcreate");
+
+            Assert.Equal("Create|True|Edit|True|Exit|False", Captions());
+            Assert.Equal(new[] { string.Join("|", Sari), "IXVOTRA002|1002|Budi Santoso|TI-1|Informatika|0811|budi@mail.id" }, Rows());
+        }
+
+        [Fact]
+        public void EditingByDoubleClickRefusesAMissingRequiredField()
+        {
+            Open(Sari);
+            Grid.CurrentCell = Grid.Rows[0].Cells[2];
+
+            Raise("OnCellContentDoubleClick", 0);
+            Assert.Equal("OK|True|Edit|False|Cancel|True", Captions());
+            Find("txtkls").Text = "";
+            Assert.Equal("Data Belum Lengkap", Message(() => Click("cmdcreate")));
+
+            Assert.Equal(new[] { string.Join("|", Sari) }, Rows());
+        }
+
+        [Fact]
+        public void CancelDropsWhatWasTypedAndExitCloses()
+        {
+            Open(Sari);
+
+            Click("cmdcreate");
+            Type("1002", "Budi", "TI-1", "Informatika", "0811", "");
+            Click("cmdexit");
+            Assert.Equal("Create|True|Edit|True|Exit|False", Captions());
+
+            Click("cmdedit");
+            Find("txtnama").Text = "typed";
+            Click("cmdexit");
+            Assert.Equal("Create|True|Edit|True|Exit|False", Captions());
+            Assert.Equal("1001|Sari|TI-2|Sistem|0812|", Fields());
+            Assert.Equal(new[] { string.Join("|", Sari) }, Rows());
+
+            Click("cmdexit");
+            Assert.True(form.IsDisposed);
+        }
     }
 }
