@@ -23,13 +23,15 @@ namespace IXVOTRA.Tests
         {
             if (form != null)
                 form.Dispose();
+            File.Delete(path);
         }
 
         // Points the form at a copy of data.mdb holding the given members, and shows it.
         private void Open(params string[][] members)
         {
             File.Copy("data.mdb", path, true);
-            OleDbConnection seed = new OleDbConnection("Provider = Microsoft.Jet.OleDb.4.0;Data Source=" + path);
+            string connect = "Provider = Microsoft.Jet.OleDb.4.0;Data Source=" + path;
+            OleDbConnection seed = new OleDbConnection(connect);
             seed.Open();
             foreach (string[] member in members)
             {
@@ -40,7 +42,7 @@ namespace IXVOTRA.Tests
                     cmd.Parameters.AddWithValue("@value", value);
                 cmd.ExecuteNonQuery();
             }
-            frmmpc.conn = new OleDbConnection("Provider = Microsoft.Jet.OleDb.4.0;Data Source=" + path);
+            frmmpc.conn = new OleDbConnection(connect);
             Show();
         }
 
