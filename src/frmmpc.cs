@@ -195,8 +195,7 @@ namespace IXVOTRA
                         int row = gridmpc.RowCount;
 
                         // The suffix is zero-padded to three digits: 7 gives IXVOTRA007, 42 gives
-                        // IXVOTRA042. Above 999 no digits are appended and the id is the bare
-                        // prefix.
+                        // IXVOTRA042. Above 999 the number is appended as it is.
                         if (row <= 9)
                         {
                             id = id + "00" + Convert.ToString(row);
@@ -205,7 +204,7 @@ namespace IXVOTRA
                         {
                             id = id + "0" + Convert.ToString(row);
                         }
-                        else if (row <= 999)
+                        else
                         {
                             id += Convert.ToString(row);
                         }
@@ -237,7 +236,7 @@ namespace IXVOTRA
                 }
                
             }
-            else
+            else if (gridmpc.CurrentCell != null && !gridmpc.CurrentRow.IsNewRow)
             {
                 edit = true;
                 txtnim.Enabled = txtnama.Enabled = txtkls.Enabled = txtjrsn.Enabled = txtnohp.Enabled = txtemail.Enabled = true;
@@ -290,11 +289,11 @@ namespace IXVOTRA
         }
 
         /// <summary>
-        /// Double-clicking enters edit mode exactly as the Edit button does.
+        /// Outside create mode, double-clicking enters edit mode exactly as the Edit button does.
         /// </summary>
         private void gridmpc_CellContentDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (gridmpc.CurrentCell == null)
+            if (gridmpc.CurrentCell == null || gridmpc.CurrentRow.IsNewRow || create == true)
                 return;
 
             int row = gridmpc.CurrentCell.RowIndex;

@@ -217,9 +217,23 @@ namespace IXVOTRA.Tests
         }
 
         [Fact]
+        public void EditingIsNotStartedOnTheBlankRow()
+        {
+            Open();
+
+            Click("cmdedit");
+            Assert.Equal("Create|True|Edit|True|Exit|False", Captions());
+        }
+
+        [Fact]
         public void EditingByDoubleClickRefusesAMissingRequiredField()
         {
             Open(Sari);
+            Click("cmdcreate");
+            Raise("OnCellContentDoubleClick", 0);
+            Assert.Equal("Create|False|OK|True|Cancel|True", Captions());
+            Click("cmdexit");
+
             Grid.CurrentCell = Grid.Rows[0].Cells[2];
 
             Raise("OnCellContentDoubleClick", 0);
