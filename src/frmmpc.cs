@@ -296,8 +296,6 @@ namespace IXVOTRA
             if (gridmpc.CurrentCell == null || gridmpc.CurrentRow.IsNewRow || create == true)
                 return;
 
-            int row = gridmpc.CurrentCell.RowIndex;
-
             edit = true;
 
             txtnim.Enabled = txtnama.Enabled = txtkls.Enabled = txtjrsn.Enabled = txtnohp.Enabled = txtemail.Enabled = true;
