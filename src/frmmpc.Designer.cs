@@ -252,7 +252,7 @@ namespace IXVOTRA
             this.Name = "frmmpc";
             this.Text = "IXVOTRA";
             this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
-            this.Load += new System.EventHandler(this.Form1_Load);
+            this.Load += new System.EventHandler(this.frmmpc_Load);
             ((System.ComponentModel.ISupportInitialize)(this.gridmpc)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.pbmpc)).EndInit();
             this.ResumeLayout(false);

@@ -74,7 +74,7 @@ namespace IXVOTRA
             }
         }
 
-        private void Form1_Load(object sender, EventArgs e)
+        private void frmmpc_Load(object sender, EventArgs e)
         {
             // The connection is opened outside the try block, so a missing or locked database file
             // is not caught by the OleDb handler.
