@@ -31,7 +31,7 @@ namespace IXVOTRA
 
 
 
-        public static bool GetNim(DataGridView grid, string nim)
+        public static bool NimExists(DataGridView grid, string nim)
         {
             // The last grid row is the blank new-row placeholder, so it is skipped; its cell value
             // would be null.
@@ -177,7 +177,7 @@ namespace IXVOTRA
 
                 // The duplicate check runs against the rows loaded into the grid, not against the
                 // database.
-                if (GetNim(gridmpc, nim))
+                if (NimExists(gridmpc, nim))
                     MessageBox.Show("NIM sudah ada..!!!!");
                 else
                 {
